@@ -1,0 +1,59 @@
+using System;
+using System.Text;
+using System.Net;
+namespace gartavia.DAL
+{
+    public class webnet  //获取网页源代码
+    {
+        /// <summary>
+        /// Returns null for null, empty or unparsable input instead of throwing, so callers must
+        /// check for null.
+        /// </summary>
+        public static Uri CreatUri(string u)
+        {
+            if (string.IsNullOrEmpty(u)) return null;
+            u = u.Trim(new char[] { '/', ' ' }).ToLower();
+            if (!u.StartsWith("http://") && !u.StartsWith("https://"))
+                u = "http://" + u;
+
+            try
+            {
+                // The Uri constructor throws on malformed text; the catch turns that into null.
+                return new Uri(u);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        public static string GetHtml(string url)
+        {
+            WebClient db = new WebClient();
+            // Always decodes as UTF-8, whatever charset the page declares.
+            Encoding objEncoding = Encoding.GetEncoding("utf-8");
+            byte[] objBytes = db.DownloadData(url);
+            string str_html = objEncoding.GetString(objBytes);
+            return str_html;
+        }
+        /// <summary>
+        /// Any failure, such as a bad response or timeout, yields null.
+        /// </summary>
+        public static string GetHtml(string url, Encoding encoding)
+        {
+            HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(url);
+            string strHTML = null;
+            try
+            {
+                HttpWebResponse res = (HttpWebResponse)req.GetResponse();
+                System.IO.StreamReader strm = new System.IO.StreamReader(res.GetResponseStream(), encoding);
+                strHTML = strm.ReadToEnd();
+                strm.Close();
+                res.Close();
+            }
+            catch
+            {
+            }
+            return strHTML;
+        }
+    }
+}
