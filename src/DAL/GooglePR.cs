@@ -8,7 +8,7 @@ using System.IO;
 
 namespace gartavia.DAL
 {
-    public class PR
+    public class GooglePR
     {
         /// <summary>
         /// Initial value of c in GoogleCH. Changing it changes every checksum produced.
@@ -19,7 +19,7 @@ namespace gartavia.DAL
          /// returns a message instead. Only UriFormatException is caught, so network and parse
          /// errors reach the caller.
          /// </summary>
-         public static string PRinfo(string url)
+         public static string GetPageRank(string url)
         {
             string result = "0";
 
