@@ -46,12 +46,25 @@ namespace gartavia
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnDel = new System.Windows.Forms.Button();
+            this.btnQuery = new System.Windows.Forms.Button();
+            this.btnInfo = new System.Windows.Forms.Button();
             this.dgvWeb = new System.Windows.Forms.DataGridView();
             this.colId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colUrl = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colMan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colZsl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colJsl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colFlinkzong = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colFlinkdan = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colGoolPR = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBwight = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBKZ = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAlexa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colChinaAlexa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dgvWeb)).BeginInit();
             this.SuspendLayout();
             // 
@@ -173,6 +186,22 @@ namespace gartavia
             this.btnDel.Text = "删除";
             this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
             // 
+            // btnQuery
+            // 
+            this.btnQuery.Location = new System.Drawing.Point(267, 80);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Size = new System.Drawing.Size(75, 23);
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            // 
+            // btnInfo
+            // 
+            this.btnInfo.Location = new System.Drawing.Point(352, 80);
+            this.btnInfo.Name = "btnInfo";
+            this.btnInfo.Size = new System.Drawing.Size(75, 23);
+            this.btnInfo.Text = "详细信息";
+            this.btnInfo.Click += new System.EventHandler(this.btnInfo_Click);
+            // 
             // dgvWeb
             // 
             this.dgvWeb.AllowUserToAddRows = false;
@@ -185,7 +214,18 @@ namespace gartavia
             this.colType,
             this.colName,
             this.colUrl,
-            this.colMan});
+            this.colMan,
+            this.colState,
+            this.colZsl,
+            this.colJsl,
+            this.colFlinkzong,
+            this.colFlinkdan,
+            this.colGoolPR,
+            this.colBwight,
+            this.colBKZ,
+            this.colAlexa,
+            this.colChinaAlexa,
+            this.colDate});
             this.dgvWeb.Location = new System.Drawing.Point(12, 115);
             this.dgvWeb.MultiSelect = false;
             this.dgvWeb.Name = "dgvWeb";
@@ -206,12 +246,14 @@ namespace gartavia
             this.colType.DataPropertyName = "Type";
             this.colType.HeaderText = "类型";
             this.colType.Name = "colType";
+            this.colType.Width = 80;
             // 
             // colName
             // 
             this.colName.DataPropertyName = "Name";
             this.colName.HeaderText = "名称";
             this.colName.Name = "colName";
+            this.colName.Width = 80;
             // 
             // colUrl
             // 
@@ -226,6 +268,83 @@ namespace gartavia
             this.colMan.HeaderText = "负责人";
             this.colMan.Name = "colMan";
             this.colMan.Width = 70;
+            // 
+            // colState
+            // 
+            this.colState.DataPropertyName = "State";
+            this.colState.HeaderText = "状态";
+            this.colState.Name = "colState";
+            this.colState.Width = 60;
+            // 
+            // colZsl
+            // 
+            this.colZsl.DataPropertyName = "Zsl";
+            this.colZsl.HeaderText = "收录";
+            this.colZsl.Name = "colZsl";
+            this.colZsl.Width = 60;
+            // 
+            // colJsl
+            // 
+            this.colJsl.DataPropertyName = "Jsl";
+            this.colJsl.HeaderText = "当日收录";
+            this.colJsl.Name = "colJsl";
+            this.colJsl.Width = 60;
+            // 
+            // colFlinkzong
+            // 
+            this.colFlinkzong.DataPropertyName = "Flinkzong";
+            this.colFlinkzong.HeaderText = "外链";
+            this.colFlinkzong.Name = "colFlinkzong";
+            this.colFlinkzong.Width = 60;
+            // 
+            // colFlinkdan
+            // 
+            this.colFlinkdan.DataPropertyName = "Flinkdan";
+            this.colFlinkdan.HeaderText = "当日外链";
+            this.colFlinkdan.Name = "colFlinkdan";
+            this.colFlinkdan.Width = 60;
+            // 
+            // colGoolPR
+            // 
+            this.colGoolPR.DataPropertyName = "GoolPR";
+            this.colGoolPR.HeaderText = "PR";
+            this.colGoolPR.Name = "colGoolPR";
+            this.colGoolPR.Width = 40;
+            // 
+            // colBwight
+            // 
+            this.colBwight.DataPropertyName = "Bwight";
+            this.colBwight.HeaderText = "百度权重";
+            this.colBwight.Name = "colBwight";
+            this.colBwight.Width = 60;
+            // 
+            // colBKZ
+            // 
+            this.colBKZ.DataPropertyName = "BKZ";
+            this.colBKZ.HeaderText = "百度快照";
+            this.colBKZ.Name = "colBKZ";
+            this.colBKZ.Width = 80;
+            // 
+            // colAlexa
+            // 
+            this.colAlexa.DataPropertyName = "Alexa";
+            this.colAlexa.HeaderText = "Alexa排名";
+            this.colAlexa.Name = "colAlexa";
+            this.colAlexa.Width = 70;
+            // 
+            // colChinaAlexa
+            // 
+            this.colChinaAlexa.DataPropertyName = "ChinaAlexa";
+            this.colChinaAlexa.HeaderText = "中国Alexa";
+            this.colChinaAlexa.Name = "colChinaAlexa";
+            this.colChinaAlexa.Width = 70;
+            // 
+            // colDate
+            // 
+            this.colDate.DataPropertyName = "Date";
+            this.colDate.HeaderText = "查询时间";
+            this.colDate.Name = "colDate";
+            this.colDate.Width = 120;
             // 
             // main
             // 
@@ -248,6 +367,8 @@ namespace gartavia
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnEdit);
             this.Controls.Add(this.btnDel);
+            this.Controls.Add(this.btnQuery);
+            this.Controls.Add(this.btnInfo);
             this.Controls.Add(this.dgvWeb);
             this.Name = "main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -277,11 +398,24 @@ namespace gartavia
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Button btnDel;
+        private System.Windows.Forms.Button btnQuery;
+        private System.Windows.Forms.Button btnInfo;
         private System.Windows.Forms.DataGridView dgvWeb;
         private System.Windows.Forms.DataGridViewTextBoxColumn colId;
         private System.Windows.Forms.DataGridViewTextBoxColumn colType;
         private System.Windows.Forms.DataGridViewTextBoxColumn colName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colUrl;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMan;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colState;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colZsl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colJsl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colFlinkzong;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colFlinkdan;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colGoolPR;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBwight;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBKZ;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAlexa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colChinaAlexa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDate;
     }
 }

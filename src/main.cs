@@ -136,5 +136,40 @@ namespace gartavia
             service.delWeb(sel.Id);
             bindWeb();
         }
+
+        /// <summary>
+        /// 查询列表中每个网站的收录、外链、PR、权重、快照和Alexa，并记入sllog
+        /// </summary>
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            foreach (GartaviaInfo item in (IList<GartaviaInfo>)dgvWeb.DataSource)
+            {
+                string url = item.Url.Replace("http://www.", "").Replace("http://", "").Replace("/", "");
+                item.State = service.ifurl(item.Url) ? "正常" : "无法访问";
+                item.Zsl = service.getSjCount(0, item.Url);
+                item.Jsl = service.getSjCount(1, item.Url);
+                item.Flinkzong = service.GetlinkCount(0, item.Url);
+                item.Flinkdan = service.GetlinkCount(1, item.Url);
+                item.GoolPR = GooglePR.GetPageRank(url);
+                item.Bwight = BaiduWeight.Weight(url);
+                item.BKZ = GoogleBaiduIndex.GetKtime(url);
+                item.Alexa = Alexa.API(url);
+                item.ChinaAlexa = Alexa.GetChinaAlexa(url);
+                item.Date = DateTime.Now;
+                service.addLog(item);
+            }
+            dgvWeb.Refresh();
+        }
+
+        private void btnInfo_Click(object sender, EventArgs e)
+        {
+            GartaviaInfo sel = selWeb();
+            if (sel == null) return;
+            Model.puinfo.urlinfo = sel.Url;
+            using (UI.ShowInfo info = new UI.ShowInfo())
+            {
+                info.ShowDialog(this);
+            }
+        }
     }
 }

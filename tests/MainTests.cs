@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -150,5 +151,26 @@ public class MainTests : IDisposable
 
         Assert.Equal(new[] { "乙" }, service.getWeb().Select(w => w.Name));
         Assert.Equal(new[] { "乙" }, grid().Select(w => w.Name));
+    }
+
+    [Fact]
+    public void Query_fills_each_listed_site_and_logs_it()
+    {
+        service.addWeb(site("1", "甲", "http://www.example.com/"));
+        service.addWeb(site("2", "乙", "http://example.net/"));
+        service.addWeb(site("3", "丙", "http://example.org/"));
+        open();
+        get<Button>("btnQuery").PerformClick();
+
+        Func<GartaviaInfo, string> figures = w => string.Join(" ", w.State, w.Zsl, w.Jsl, w.Flinkzong, w.Flinkdan, w.GoolPR, w.Bwight, w.BKZ, w.Alexa, w.ChinaAlexa);
+        Assert.Equal(new[] {
+            "正常 1230 12 456 7 5 3 2026-12-01 12345 678",
+            "无法访问 0 0 0 0 0   暂无 ",
+            "正常 88 2 31 1 2 1 2026-11-20 98765 4321" }, grid().Select(figures));
+        using (SQLiteConnection conn = new SQLiteConnection(GartaviaService.dbString))
+        {
+            conn.Open();
+            Assert.Equal(3L, new SQLiteCommand("select count(*) from sllog", conn).ExecuteScalar());
+        }
     }
 }

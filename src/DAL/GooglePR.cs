@@ -46,6 +46,8 @@ namespace gartavia.DAL
                 {
                     result = int.Parse(new Regex("Rank_1:[0-9]:([0-9]+)").Match(Encoding.UTF8.GetString(b, 0, r)).Groups[1].Value).ToString();
                 }
+                // Frees the connection, or later lookups wait for one.
+                rsp.Close();
             }
             catch (UriFormatException)
             {
