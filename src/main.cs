@@ -35,7 +35,6 @@ namespace gartavia
             item.Tname = "全部";
             all.Insert(0, item);
             cbWebtyp.DataSource = all;
-            bindWeb();
         }
 
         /// <summary>
