@@ -68,8 +68,7 @@ namespace gartavia
         /// </summary>
         public void addLog(GartaviaInfo item)
         {
-            // This id also comes from weblog's max, not from sllog. The date is the current local
-            // time.
+            // The id is the site's weblog id. The date is the current local time.
             string cmdtext = "insert into sllog values(@id,@state,@zsl,@jsl,@date)";
             using (SQLiteConnection conn = new SQLiteConnection(dbString))
             {
@@ -78,7 +77,7 @@ namespace gartavia
                 using (SQLiteCommand cmd = new SQLiteCommand(cmdtext, conn))
                 {
                     SQLiteParameter[] parameters = new SQLiteParameter[5]{
-                        new SQLiteParameter("@id",GetMax()),
+                        new SQLiteParameter("@id",item.Id),
                         new SQLiteParameter("@state",item.State),
                         new SQLiteParameter("@zsl",item.Zsl),
                         new SQLiteParameter("@jsl",item.Jsl),
@@ -291,7 +290,7 @@ namespace gartavia
 
             string newurl = "";
 
-            url = url.Replace("http://www.", "").Replace("http://", "").Replace("/", "");
+            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
             
             if (type == 0) //新开网站
                 newurl = "http://www.baidu.com/s?wd=site%3A" + url + "&rsv_bp=0&inputT=4250";
@@ -326,7 +325,7 @@ namespace gartavia
 
             string newurl = "";
 
-            url = url.Replace("http://www.", "").Replace("http://", "").Replace("/", "");
+            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
 
             if (type == 0) //新开网站
                 newurl = "http://www.baidu.com/s?wd=domain%3A" + url;
@@ -379,14 +378,12 @@ namespace gartavia
         {
             bool isok = true;
 
-            // Built outside the try, so a malformed or relative address throws instead of
-            // returning false.
-            Uri u = new Uri(url);
-
-            System.Net.HttpWebRequest requestObj = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(u);
-
             try
             {
+                Uri u = new Uri(url);
+
+                System.Net.HttpWebRequest requestObj = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(u);
+
                 requestObj.Timeout = 15000;
 
                 System.Net.HttpWebResponse responseObj = (System.Net.HttpWebResponse)

@@ -1,19 +1,9 @@
 using System.Net;
-using gartavia.DAL;
 using Xunit;
 
-// The outside lookups against the stand-in of stubs/ (http_proxy), figures from stubs/sites.txt.
+// Job 8 against the stand-in of stubs/ (http_proxy), figures from stubs/sites.txt.
 public class LookupTests
 {
-    [Fact]
-    public void Details_lookups_on_the_stripped_host()
-    {
-        Assert.Equal("3", BaiduWeight.Weight("example.com"));
-        Assert.Equal("5", GooglePR.GetPageRank("example.com"));
-        Assert.Equal("12345", Alexa.API("example.com"));
-        Assert.Equal("2026-12-01", GoogleBaiduIndex.GetKtime("example.com"));
-    }
-
     // Rewebnet in its host, as web/start runs it on the port of web/nginx.conf.
     static string post(string body)
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using gartavia;
 using gartavia.DAL;
@@ -157,7 +158,7 @@ public class MainTests : IDisposable
     public void Query_fills_each_listed_site_and_logs_it()
     {
         service.addWeb(site("1", "甲", "http://www.example.com/"));
-        service.addWeb(site("2", "乙", "http://example.net/"));
+        service.addWeb(site("2", "乙", "http://example.net/docs/a"));
         service.addWeb(site("3", "丙", "http://example.org/"));
         open();
         get<Button>("btnQuery").PerformClick();
@@ -170,7 +171,32 @@ public class MainTests : IDisposable
         using (SQLiteConnection conn = new SQLiteConnection(GartaviaService.dbString))
         {
             conn.Open();
-            Assert.Equal(3L, new SQLiteCommand("select count(*) from sllog", conn).ExecuteScalar());
+            Assert.Equal(3L, new SQLiteCommand("select count(*) from sllog join weblog using(id)", conn).ExecuteScalar());
         }
+    }
+
+    [Fact]
+    public void Details_of_the_selected_site()
+    {
+        service.addWeb(site("1", "甲", "https://www.example.com/path"));
+        open();
+        // Reads each message box (Mono keeps its text in msgbox_text) and closes it, then the
+        // ShowInfo form, as a user would.
+        List<string> shown = new List<string>();
+        Timer close = new Timer { Interval = 50 };
+        close.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+            {
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null) shown.Add((string)text.GetValue(f));
+                f.Close();
+            }
+        };
+        close.Start();
+        get<Button>("btnInfo").PerformClick();
+        close.Dispose();
+
+        Assert.Equal(new[] { "百度权重：3", "PR：5", "Alexa排名：12345", "百度最新快照：2026-12-01" }, shown);
     }
 }

@@ -30,24 +30,24 @@ namespace gartavia.DAL
                 string RequestUrl = string.Format("http://toolbarqueries.google.com/search?client=navclient-auto&ch={0}&features=Rank&q=info:{1}", ch, url);
 
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(RequestUrl);
-                HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-
-                if (rsp == null)
+                // Disposing frees the connection, or later lookups wait for one.
+                using (HttpWebResponse rsp = (HttpWebResponse)req.GetResponse())
                 {
-                    return result;
-                }
+                    if (rsp == null)
+                    {
+                        return result;
+                    }
 
-                Stream st = rsp.GetResponseStream();
-                byte[] b = new byte[1024];
-                int r;
-                // Each 1024-byte chunk is matched on its own, so result holds the value from the
-                // last chunk read.
-                while ((r = st.Read(b, 0, 1024)) > 0)
-                {
-                    result = int.Parse(new Regex("Rank_1:[0-9]:([0-9]+)").Match(Encoding.UTF8.GetString(b, 0, r)).Groups[1].Value).ToString();
+                    Stream st = rsp.GetResponseStream();
+                    byte[] b = new byte[1024];
+                    int r;
+                    // Each 1024-byte chunk is matched on its own, so result holds the value from the
+                    // last chunk read.
+                    while ((r = st.Read(b, 0, 1024)) > 0)
+                    {
+                        result = int.Parse(new Regex("Rank_1:[0-9]:([0-9]+)").Match(Encoding.UTF8.GetString(b, 0, r)).Groups[1].Value).ToString();
+                    }
                 }
-                // Frees the connection, or later lookups wait for one.
-                rsp.Close();
             }
             catch (UriFormatException)
             {

@@ -12,8 +12,8 @@ namespace gartavia.DAL
         public static Uri CreatUri(string u)
         {
             if (string.IsNullOrEmpty(u)) return null;
-            u = u.Trim(new char[] { '/', ' ' }).ToLower();
-            if (!u.StartsWith("http://") && !u.StartsWith("https://"))
+            u = u.Trim(new char[] { '/', ' ' });
+            if (!u.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !u.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                 u = "http://" + u;
 
             try
@@ -44,11 +44,11 @@ namespace gartavia.DAL
             string strHTML = null;
             try
             {
-                HttpWebResponse res = (HttpWebResponse)req.GetResponse();
-                System.IO.StreamReader strm = new System.IO.StreamReader(res.GetResponseStream(), encoding);
-                strHTML = strm.ReadToEnd();
-                strm.Close();
-                res.Close();
+                using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
+                using (System.IO.StreamReader strm = new System.IO.StreamReader(res.GetResponseStream(), encoding))
+                {
+                    strHTML = strm.ReadToEnd();
+                }
             }
             catch
             {

@@ -17,7 +17,7 @@ namespace gartavia.UI
 
             // Set this static before the form loads. A null value throws at Replace.
             string url = gartavia.Model.puinfo.urlinfo;
-            url = url.Replace("http://www.", "").Replace("http://", "").Replace("/", "");
+            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
 
           
             // All four lookups run on the UI thread before any message shows, so the form waits
