@@ -144,7 +144,7 @@ namespace gartavia
         public void delWeblei(string id)
         {
             // Removes every site whose type equals this category id. The webtyp row is left;
-            // Gztyinfo.delWeb removes that.
+            // Gztyinfo.delwebtype removes that.
             string cmdtext = "delete from weblog where type=@id";
             using (SQLiteConnection conn = new SQLiteConnection(dbString))
             {
@@ -238,7 +238,7 @@ namespace gartavia
         public int  getWebbyname(string name,string url)
         {
 
-            int falg = 0;
+            int id = 0;
             // Returns the id of a row matching name or url, or 0 if none. Without ORDER BY, any
             // one of several matches may be the one kept.
             string cmdtext ="select id  from weblog where  name=@name or url=@url";
@@ -255,13 +255,13 @@ namespace gartavia
                     {
                         while (sr.Read())
                         {
-                            falg = Convert.ToInt32 (sr["id"].ToString());
+                            id = Convert.ToInt32 (sr["id"].ToString());
                         }
                     }
                 }
             }
 
-            return falg;
+            return id;
         }
 
         #region  分组类型
@@ -269,15 +269,15 @@ namespace gartavia
         /// <summary>
         /// Maps "1" to "3" to fixed labels; any other value gives "". Keep it in step with getType.
         /// </summary>
-        private string t(string tt)
+        private string getTypeName(string tid)
         {
 
-            string fl = "";
+            string name = "";
 
-            if (tt == "1") fl = "群发平台";            
-            if (tt == "2") fl = "人才网站";
-            if (tt == "3") fl = "客户网站";
-            return fl;
+            if (tid == "1") name = "群发平台";            
+            if (tid == "2") name = "人才网站";
+            if (tid == "3") name = "客户网站";
+            return name;
            
         }
         #endregion    
@@ -286,7 +286,7 @@ namespace gartavia
 
         public string getSjCount(int type, string url)
         {
-            string resulturl = "0"; 
+            string count = "0"; 
 
             string newurl = "";
 
@@ -308,12 +308,12 @@ namespace gartavia
                 // The 6 is the length of the marker "找到相关结果". The count lies between it and the
                 // next "个", with "数" and "约" removed: "找到相关结果约1,230个" gives "1,230". With no "个"
                 // after it, the length is negative and Substring throws.
-                resulturl = result.Substring(pos + 6, startpos - pos - 6).Replace("数", "").Replace("约", "");
+                count = result.Substring(pos + 6, startpos - pos - 6).Replace("数", "").Replace("约", "");
             }
             else
-                resulturl = "0";
+                count = "0";
 
-            return resulturl;
+            return count;
         }
 
         #endregion
@@ -321,7 +321,7 @@ namespace gartavia
         #region  查链接数
         public string GetlinkCount(int type, string url)
         {
-            string resulturl = "0";
+            string count = "0";
 
             string newurl = "";
 
@@ -342,12 +342,12 @@ namespace gartavia
 
                 // Same extraction as getSjCount: skip the 6-char marker and read up to the next
                 // "个".
-                resulturl = result.Substring(pos + 6, startpos - pos - 6).Replace("数", "").Replace("约", "");
+                count = result.Substring(pos + 6, startpos - pos - 6).Replace("数", "").Replace("约", "");
             }
             else
-                resulturl = "0";
+                count = "0";
 
-            return resulturl;
+            return count;
         }
         #endregion
 
@@ -411,7 +411,7 @@ namespace gartavia
         public IList<GartaviaInfo> getType()
         {
             IList<GartaviaInfo> minfo = new List<GartaviaInfo>();
-            // Fixed categories with ids 1-3 and the same labels as t().
+            // Fixed categories with ids 1-3 and the same labels as getTypeName.
             for (int i = 0; i < 3;i++ )
             {
                 GartaviaInfo mi = new GartaviaInfo();

@@ -90,7 +90,7 @@ namespace gartavia
         {
             int tid = Convert.ToInt32(cbWebtyp.SelectedValue);
             if (tid == 0) return;
-            webtyp.delWeb(tid);
+            webtyp.delwebtype(tid);
             service.delWeblei(tid.ToString());
             bindWebtyp();
         }

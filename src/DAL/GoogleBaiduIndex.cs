@@ -39,7 +39,7 @@ namespace gartavia.DAL
         public static string GetKtime(string strurl)
         {
 
-            string GoogelStr = "";
+            string ktime = "";
             strurl = "http://www.baidu.com/s?wd=site%3A'" + strurl + "'&rsv_bp=0&inputT=4250";
 
             strurl = webnet.GetHtml(strurl, Encoding.GetEncoding(936));
@@ -47,11 +47,11 @@ namespace gartavia.DAL
             if (strurl != "")
             {
 
-                GoogelStr = Regex.Match(strurl, "/\\s*(\\d{4}(-\\d{1,2}){2})", RegexOptions.Compiled).Groups[1].Value;
+                ktime = Regex.Match(strurl, "/\\s*(\\d{4}(-\\d{1,2}){2})", RegexOptions.Compiled).Groups[1].Value;
 
             }
 
-            return GoogelStr;
+            return ktime;
         }
     }
 }

@@ -91,7 +91,7 @@ namespace gartavia.DAL
         /// <summary>
         /// 删除类型
         /// </summary>
-        public void delWeb(int id)
+        public void delwebtype(int id)
         {
             // Removes only the category. Sites whose type is this id stay, and getWeb then shows
             // their Type as "".

@@ -18,10 +18,10 @@ namespace gartavia.DAL
             string url = (context.Request.Form["u"] ?? "").Trim();
             string endresult = "{success:false}";
 
-            string gine=context.Request.Form["tp"];
+            string tp=context.Request.Form["tp"];
             if (url != "")
             {
-                switch (gine)
+                switch (tp)
                 {
                     case "0":
                         endresult = "{bdw:'" + BaiduWeight.Weight(url) + "'}";
@@ -38,7 +38,7 @@ namespace gartavia.DAL
                     // Any tp not listed, missing included, runs the index lookup. The second
                     // argument is true only when tp is "2".
                     default://收录
-                        endresult = GoogleBaiduIndex.IndexGoogleBaidu(url, gine == "2", true);
+                        endresult = GoogleBaiduIndex.IndexGoogleBaidu(url, tp == "2", true);
                         break;
 
                 }

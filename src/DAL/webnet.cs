@@ -28,10 +28,10 @@ namespace gartavia.DAL
         }
         public static string GetHtml(string url)
         {
-            WebClient db = new WebClient();
+            WebClient wc = new WebClient();
             // Always decodes as UTF-8, whatever charset the page declares.
             Encoding objEncoding = Encoding.GetEncoding("utf-8");
-            byte[] objBytes = db.DownloadData(url);
+            byte[] objBytes = wc.DownloadData(url);
             string str_html = objEncoding.GetString(objBytes);
             return str_html;
         }
