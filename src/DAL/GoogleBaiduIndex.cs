@@ -15,7 +15,7 @@ namespace gartavia.DAL
             u = (isGG ? "http://www.google.com.hk/search?q=" : "http://www.baidu.com/s?wd=") + "site%3A" + u;
             // Code page 950 is Big5 for the Hong Kong Google page, and 936 is GBK for Baidu.
             s = webnet.GetHtml(u, isGG ? Encoding.GetEncoding(950) : Encoding.GetEncoding(936));
-            if ((object)s != null)
+            if (s != null)
             {
                 // The 约 is optional, so both "找到相关结果约1,230个" and "找到相关结果1,230个" capture "1,230".
                 Regex R = new Regex(isGG ? "([\\d,]+)\\s*項結果" : "找到相关结果约?\\s*([\\d,]+)\\s*个", RegexOptions.Compiled);
@@ -30,7 +30,6 @@ namespace gartavia.DAL
                     // and either part may be empty.
                     j = isJson ? "{bd:'" + match.Groups[1].Value + "',bdTime:'" + Regex.Match(s, "/\\s*(\\d{4}(-\\d{1,2}){2})", RegexOptions.Compiled).Groups[1].Value + "'}" : match.Groups[1].Value + "|" + Regex.Match(s, "/\\s*(\\d{4}(-\\d{1,2}){2})", RegexOptions.Compiled).Groups[1].Value;
                 }
-                string str = Regex.Match(s, "/\\s*(\\d{4}(-\\d{1,2}){2})", RegexOptions.Compiled).Groups[1].Value;
             }
             else
                 j = "{success:false}";

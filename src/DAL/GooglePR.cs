@@ -43,7 +43,7 @@ namespace gartavia.DAL
                     int r;
                     // Each 1024-byte chunk is matched on its own, so result holds the value from the
                     // last chunk read.
-                    while ((r = st.Read(b, 0, 1024)) > 0)
+                    while ((r = st.Read(b, 0, b.Length)) > 0)
                     {
                         result = int.Parse(new Regex("Rank_1:[0-9]:([0-9]+)").Match(Encoding.UTF8.GetString(b, 0, r)).Groups[1].Value).ToString();
                     }

@@ -29,10 +29,10 @@ namespace gartavia.UI
 
            
 
-            MessageBox.Show("百度权重：" + bdw.ToString());
-            MessageBox.Show("PR：" + pr.ToString());
-            MessageBox.Show("Alexa排名：" + al.ToString());
-            MessageBox.Show("百度最新快照：" + ks.ToString());
+            MessageBox.Show("百度权重：" + bdw);
+            MessageBox.Show("PR：" + pr);
+            MessageBox.Show("Alexa排名：" + al);
+            MessageBox.Show("百度最新快照：" + ks);
         }
     }
 }
