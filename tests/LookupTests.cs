@@ -1,7 +1,7 @@
 using System.Net;
 using Xunit;
 
-// Job 8 against the stand-in of stubs/ (http_proxy), figures from stubs/sites.txt.
+// The web handler against the stand-in of stubs/ (http_proxy), figures from stubs/sites.txt.
 public class LookupTests
 {
     // Rewebnet in its host, as web/start runs it on the port of web/nginx.conf.

@@ -11,7 +11,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Jobs 1-5: the main window as Program.Main starts it, each test on a fresh copy of gartavia.db.
+// The main window as Program.Main starts it, each test on a fresh copy of gartavia.db.
 public class MainTests : IDisposable
 {
     readonly GartaviaService service = new GartaviaService();
