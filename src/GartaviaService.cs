@@ -290,7 +290,7 @@ namespace gartavia
 
             string newurl = "";
 
-            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
+            url = DAL.webnet.GetHost(url);
             
             if (type == 0) //新开网站
                 newurl = "http://www.baidu.com/s?wd=site%3A" + url + "&rsv_bp=0&inputT=4250";
@@ -325,7 +325,7 @@ namespace gartavia
 
             string newurl = "";
 
-            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
+            url = DAL.webnet.GetHost(url);
 
             if (type == 0) //新开网站
                 newurl = "http://www.baidu.com/s?wd=domain%3A" + url;

@@ -143,7 +143,7 @@ namespace gartavia
         {
             foreach (GartaviaInfo item in (IList<GartaviaInfo>)dgvWeb.DataSource)
             {
-                string url = System.Text.RegularExpressions.Regex.Replace(item.Url, @"^(https?://)?(www\.)?|[/?#].*$", "");
+                string url = webnet.GetHost(item.Url);
                 item.State = service.ifurl(item.Url) ? "正常" : "无法访问";
                 item.Zsl = service.getSjCount(0, item.Url);
                 item.Jsl = service.getSjCount(1, item.Url);

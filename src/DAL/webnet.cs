@@ -26,6 +26,13 @@ namespace gartavia.DAL
                 return null;
             }
         }
+        /// <summary>
+        /// The host without scheme and "www.", and without path, query or fragment.
+        /// </summary>
+        public static string GetHost(string url)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
+        }
         public static string GetHtml(string url)
         {
             WebClient wc = new WebClient();

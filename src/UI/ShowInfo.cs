@@ -17,7 +17,7 @@ namespace gartavia.UI
 
             // Set this static before the form loads. A null value throws at Replace.
             string url = gartavia.Model.puinfo.urlinfo;
-            url = System.Text.RegularExpressions.Regex.Replace(url, @"^(https?://)?(www\.)?|[/?#].*$", "");
+            url = gartavia.DAL.webnet.GetHost(url);
 
           
             // All four lookups run on the UI thread before any message shows, so the form waits
